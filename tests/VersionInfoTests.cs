@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using Fidelity.VersionInfo;
 using Xunit;
 
 namespace Fidelity.VersionInfo.Tests
